@@ -1,0 +1,5 @@
+public class GameDataCenter
+{
+	public static readonly GameDataCenter Instance = new GameDataCenter();
+	public CZombieData[] OpenZombieCollection = new CZombieData[0];
+}
