@@ -57,7 +57,7 @@ public class ShouJiQingKuangBiao : MonoBehaviour
 			Sprite_AnimationClone.transform.parent = this.transform;
 			Sprite_AnimationClone.transform.localScale = new Vector3(0.7f, 0.7f, 1f);
 			Sprite_AnimationClone.transform.localPosition = new Vector3(-290 + 60 * j, 0 - 80 * y, 0);
-			Sprite_AnimationClone.transform.GetComponent<ZombieNum>().m_Num = (int)m_ShouJiBiao[i].Type;
+			Sprite_AnimationClone.transform.GetComponent<ZombieNum>().m_Num = m_ShouJiBiao[i].Type;
 			Sprite_AnimationClone.transform.GetComponent<ZombieNum>().m_Attack = m_ShouJiBiao[i].GetAttack();
 			Sprite_AnimationClone.transform.GetChild(0).GetComponent<UILabel>().text = m_ShouJiBiao[i].GetAttack().ToString();
 			Sprite_AnimationClone.Play(Sprite_AnimationClips[0].name);
